@@ -66,8 +66,8 @@ namespace Stereo_DAC_PORT_DLL
             {
                 cob_ComSel.Items.Add(s);
             }
-            // Needs at least one serial port; with an empty list this assignment throws.
-            cob_ComSel.SelectedIndex = 0;
+            // With no serial port the list stays empty and Open shows the failed state.
+            if (portNames.Length > 0) cob_ComSel.SelectedIndex = 0;
 
             this.Text = s_title;
             timer1.Interval = 100; timer1.Enabled = true;
@@ -75,9 +75,9 @@ namespace Stereo_DAC_PORT_DLL
             panel1.Visible = false;
 
             // 10-bit DAC range. A scroll bar's value reachable by the user stops at Maximum -
-            // LargeChange + 1.
-            hsb_Right.Maximum = 1023;
-            hsb_Left.Maximum = 1023;
+            // LargeChange + 1, which is set to 1023.
+            hsb_Right.Maximum = 1023 + hsb_Right.LargeChange - 1;
+            hsb_Left.Maximum = 1023 + hsb_Left.LargeChange - 1;
 
             // Converts degrees to radians.
             double f = 2.0 * Math.PI / 360.0;
@@ -93,12 +93,12 @@ namespace Stereo_DAC_PORT_DLL
 
             // Each table spans 0..1022 around 511, e.g. ai_sin2[45] = 511 + 511*sin(90°) = 1022.
             // Over 180 entries a factor k gives k/2 periods: ai_sin2 has one, ai_sin4 two, and
-            // ai_sin6, built with factor 8, four.
+            // ai_sin6 three.
             for (int x = 0; x < 180; x++)
             {
                 ai_sin2[x] = (int)(511.0 + 511.0 * Math.Sin(2 * x * f));
                 ai_sin4[x] = (int)(511.0 + 511.0 * Math.Sin(4 * x * f));
-                ai_sin6[x] = (int)(511.0 + 511.0 * Math.Sin(8 * x * f));
+                ai_sin6[x] = (int)(511.0 + 511.0 * Math.Sin(6 * x * f));
             }
 
            
@@ -125,10 +125,10 @@ namespace Stereo_DAC_PORT_DLL
             }
             else
             {
-                string portName = cob_ComSel.Items[cob_ComSel.SelectedIndex].ToString();
                 try
                 {
-                    spi.Open(portName, 115200, 'n', 8, 1); btn_Open.Text = portName;
+                    string portName = cob_ComSel.Items[cob_ComSel.SelectedIndex].ToString();
+                    spi.Open(portName, 115200, 'n', 8, 1); btn_Open.Text = portName; b_stop = false;
                     btn_Open.BackColor = Color.Lime; cob_ComSel.Visible = false; panel1.Visible = true;
                 }
                 catch { btn_Open.BackColor = Color.Red; }
@@ -455,12 +455,12 @@ namespace Stereo_DAC_PORT_DLL
                 int dataID = reader.ReadInt32();
                 int dataSize = reader.ReadInt32();
                 // Values per channel. 88200 data bytes of 16-bit stereo give 88200/2/2 = 22050
-                // values. Playtime divides by the average bytes per second, so 22050 values of
-                // 8-bit mono at 22050 B/s give 1.000 sec.
+                // values. Playtime divides the data bytes by the average bytes per second, so the
+                // 88200 bytes at 22050 Hz (88200 B/s) give 1.000 sec.
                 wav_values = dataSize;
                 if (wav_channels==2) wav_values /= 2;
                 if (wav_bitDepth == 16) wav_values /= 2;
-                wav_playtime = (double)wav_values/wav_fmtAvgBPS;
+                wav_playtime = (double)dataSize/wav_fmtAvgBPS;
                 lbl_WavInfo.Text += " Vals=" + wav_values+" Playtime="+wav_playtime.ToString("F3")+" sec";
                 
                 // A wrong chunk ID only adds to the message. Reading goes on and ab_wav is still
