@@ -422,61 +422,67 @@ namespace Stereo_DAC_PORT_DLL
                 var fileStream = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 var reader = new System.IO.BinaryReader(fileStream);
 
-                // RIFF
-                int chunkID = reader.ReadInt32();
-                wav_fileSize = reader.ReadInt32();
-                lbl_WavInfo.Text= openFileDialog1.FileName + " FileSize=" + wav_fileSize;
-                int riffType = reader.ReadInt32();
-
-                // FMT
-                int fmtID = reader.ReadInt32();
-                int fmtSize = reader.ReadInt32();
-                int fmtCode = reader.ReadInt16();
-                wav_channels = reader.ReadInt16();
-                lbl_WavInfo.Text += " Channels=" + wav_channels; 
-                int sampleRate = reader.ReadInt32();
-                wav_fmtAvgBPS = reader.ReadInt32();
-                lbl_WavInfo.Text += "\n AvgBPS=" + wav_fmtAvgBPS; 
-                int fmtBlockAlign = reader.ReadInt16();
-                wav_bitDepth = reader.ReadInt16();
-                lbl_WavInfo.Text += " Bits=" + wav_bitDepth; 
-
-                // An 18-byte fmt chunk carries a size field for extra bytes, which are skipped.
-                // With any other size, the next four bytes are read as the data chunk ID, so the
-                // data chunk must follow fmt directly.
-                if (fmtSize == 18)
+                // A file too short for its header, or a negative size, ends the load with a
+                // message, and the file is closed in any case.
+                try
                 {
-                    // Buffer nur ueberspringen
-                    int fmtExtraSize = reader.ReadInt16();
-                    reader.ReadBytes(fmtExtraSize);
-                }
+                    // RIFF
+                    int chunkID = reader.ReadInt32();
+                    wav_fileSize = reader.ReadInt32();
+                    lbl_WavInfo.Text= openFileDialog1.FileName + " FileSize=" + wav_fileSize;
+                    int riffType = reader.ReadInt32();
 
-                // Data chunk
-                int dataID = reader.ReadInt32();
-                int dataSize = reader.ReadInt32();
-                // Values per channel. 88200 data bytes of 16-bit stereo give 88200/2/2 = 22050
-                // values. Playtime divides the data bytes by the average bytes per second, so the
-                // 88200 bytes at 22050 Hz (88200 B/s) give 1.000 sec.
-                wav_values = dataSize;
-                if (wav_channels==2) wav_values /= 2;
-                if (wav_bitDepth == 16) wav_values /= 2;
-                wav_playtime = (double)dataSize/wav_fmtAvgBPS;
-                lbl_WavInfo.Text += " Vals=" + wav_values+" Playtime="+wav_playtime.ToString("F3")+" sec";
+                    // FMT
+                    int fmtID = reader.ReadInt32();
+                    int fmtSize = reader.ReadInt32();
+                    int fmtCode = reader.ReadInt16();
+                    wav_channels = reader.ReadInt16();
+                    lbl_WavInfo.Text += " Channels=" + wav_channels; 
+                    int sampleRate = reader.ReadInt32();
+                    wav_fmtAvgBPS = reader.ReadInt32();
+                    lbl_WavInfo.Text += "\n AvgBPS=" + wav_fmtAvgBPS; 
+                    int fmtBlockAlign = reader.ReadInt16();
+                    wav_bitDepth = reader.ReadInt16();
+                    lbl_WavInfo.Text += " Bits=" + wav_bitDepth; 
+
+                    // An 18-byte fmt chunk carries a size field for extra bytes, which are skipped.
+                    // With any other size, the next four bytes are read as the data chunk ID, so the
+                    // data chunk must follow fmt directly.
+                    if (fmtSize == 18)
+                    {
+                        // Buffer nur ueberspringen
+                        int fmtExtraSize = reader.ReadInt16();
+                        reader.ReadBytes(fmtExtraSize);
+                    }
+
+                    // Data chunk
+                    int dataID = reader.ReadInt32();
+                    int dataSize = reader.ReadInt32();
+                    // Values per channel. 88200 data bytes of 16-bit stereo give 88200/2/2 = 22050
+                    // values. Playtime divides the data bytes by the average bytes per second, so the
+                    // 88200 bytes at 22050 Hz (88200 B/s) give 1.000 sec.
+                    wav_values = dataSize;
+                    if (wav_channels==2) wav_values /= 2;
+                    if (wav_bitDepth == 16) wav_values /= 2;
+                    wav_playtime = (double)dataSize/wav_fmtAvgBPS;
+                    lbl_WavInfo.Text += " Vals=" + wav_values+" Playtime="+wav_playtime.ToString("F3")+" sec";
                 
-                // A wrong chunk ID only adds to the message. Reading goes on and ab_wav is still
-                // filled.
-                if (chunkID != 1179011410) s += " fehlerhafte ID not RIFF";
-                if (riffType != 1163280727) s += " fehlerhafte type not WAVE";
-                if (fmtID != 544501094) s += " fehlerhafte ID not fmt";
-                if (dataID != 1635017060) s += "  fehlerhafte ID not data";
-                if (s != "") MessageBox.Show(s);
+                    // A wrong chunk ID only adds to the message. Reading goes on and ab_wav is still
+                    // filled.
+                    if (chunkID != 1179011410) s += " fehlerhafte ID not RIFF";
+                    if (riffType != 1163280727) s += " fehlerhafte type not WAVE";
+                    if (fmtID != 544501094) s += " fehlerhafte ID not fmt";
+                    if (dataID != 1635017060) s += "  fehlerhafte ID not data";
+                    if (s != "") MessageBox.Show(s);
 
-                ab_wav = reader.ReadBytes(dataSize);
-                reader.Close();
+                    ab_wav = reader.ReadBytes(dataSize);
+                }
+                catch (Exception ex) { MessageBox.Show(ex.Message); return; }
+                finally { reader.Close(); }
 
                 // nachsehen
                 min = -99999; max = 99999;
-                for (int j = 1; j < 640; j += 1)
+                for (int j = 1; j < Math.Min(640, wav_values); j += 1)
                 {
                     iValue = ggy(j, wav_bitDepth); if (iValue > min) min = iValue; if (iValue < max) max = iValue;
                     if (wav_channels == 2)
@@ -530,10 +536,10 @@ namespace Stereo_DAC_PORT_DLL
                     for (int j = 1; j < i_maxValues; j += 1)
                     {
                         value = ggy(j, wav_bitDepth); if (value > max) max = value; if (value < min) min = value;
-                        // 16-bit samples are brought near the 8-bit range around 128, so 1000
-                        // becomes 228, and times 4 below that is DAC value 912. 8-bit samples
-                        // 0..255 map to 0..1020.
-                        if (wav_bitDepth == 16 ) value = 128 + value / 10;
+                        // 16-bit samples -32768..32767 are brought to the 8-bit range 0..255 around
+                        // 128, so 1000 becomes 131, and times 4 below that is DAC value 524. 8-bit
+                        // samples 0..255 map to 0..1020.
+                        if (wav_bitDepth == 16 ) value = 128 + value / 256;
                         // Only the first 360 samples fit the picture width.
                         if (j < 360) { g.DrawLine(p_Yellow, j - 1, 255 - valOld, j, 255 - value); valOld = value; }
                         ai_Value[j] = 4*value;

@@ -232,6 +232,17 @@ namespace Stereo_DAC_PORT_DLL.Tests
                 Assert.Equal(new[] { "L 0", "L 4", "L 8" }, as_trace.Take(3));
                 Assert.Equal("L 1020", as_trace[255]);
                 Assert.Equal("L 0", as_trace[640]);
+
+                // High bytes 128, 129, ... make the 16-bit samples -32768, -32512, ..., which come to
+                // 8-bit values 0, 1, ... and so to DAC values 0, 4, ...
+                byte[] ab_data16 = new byte[1280];
+                for (int k = 0; k < 640; k++) ab_data16[2 * k + 1] = (byte)(k + 128);
+                h.s_wavFile = WriteWav("RIFF", "WAVE", 1, 16, 8000, ab_data16);
+                h.Click("btn_LoadWav");
+                h.Click("btn_WAV");
+                as_trace = h.Trace().Skip(64000).ToArray();
+                Assert.Equal(new[] { "L 0", "L 4", "L 8" }, as_trace.Take(3));
+                Assert.Equal("L 1020", as_trace[255]);
             }
         }
 
