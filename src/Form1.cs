@@ -484,15 +484,15 @@ namespace Stereo_DAC_PORT_DLL
                 min = -99999; max = 99999;
                 for (int j = 1; j < Math.Min(640, wav_values); j += 1)
                 {
-                    iValue = ggy(j, wav_bitDepth); if (iValue > min) min = iValue; if (iValue < max) max = iValue;
+                    iValue = Read_Sample(j, wav_bitDepth); if (iValue > min) min = iValue; if (iValue < max) max = iValue;
                     if (wav_channels == 2)
                     {
-                        iValue = ggy(j, wav_bitDepth); if (iValue > min) min = iValue; if (iValue < max) max = iValue;
+                        iValue = Read_Sample(j, wav_bitDepth); if (iValue > min) min = iValue; if (iValue < max) max = iValue;
                     }
                 }
                 try
                 {
-                    iValue = ggy(0, wav_bitDepth);
+                    iValue = Read_Sample(0, wav_bitDepth);
                 }
                 catch { }
                 if (wav_channels == 2) MessageBox.Show("Max=" + min + " Min=" + max);
@@ -504,10 +504,10 @@ namespace Stereo_DAC_PORT_DLL
         /// little-endian bytes form a signed 16-bit value: bytes 0x00,0x80 give 256*128 - 65536 =
         /// -32768, and bytes 0xFF,0x7F give 32767. x counts samples, not bytes.
         /// </summary>
-        public int ggy(int x, int dep)
+        public int Read_Sample(int x, int bitDepth)
         {
             int valL, valH;
-            if (dep == 8) return ab_wav[x];
+            if (bitDepth == 8) return ab_wav[x];
             else
             {
                 valL = ab_wav[2 * x]; valH = ab_wav[2 * x + 1];
@@ -530,12 +530,12 @@ namespace Stereo_DAC_PORT_DLL
                 if (wav_channels == 1)
                 {
                     g.Clear(Color.Black);
-                    value = ggy(0, wav_bitDepth); valOld = value;
+                    value = Read_Sample(0, wav_bitDepth); valOld = value;
                     // The loop starts at 1, so ai_Value[0] stays 0 and each pass begins with DAC
                     // value 0.
                     for (int j = 1; j < i_maxValues; j += 1)
                     {
-                        value = ggy(j, wav_bitDepth); if (value > max) max = value; if (value < min) min = value;
+                        value = Read_Sample(j, wav_bitDepth); if (value > max) max = value; if (value < min) min = value;
                         // 16-bit samples -32768..32767 are brought to the 8-bit range 0..255 around
                         // 128, so 1000 becomes 131, and times 4 below that is DAC value 524. 8-bit
                         // samples 0..255 map to 0..1020.
