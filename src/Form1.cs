@@ -481,13 +481,13 @@ namespace Stereo_DAC_PORT_DLL
                 finally { reader.Close(); }
 
                 // nachsehen
-                min = -99999; max = 99999;
+                max = -99999; min = 99999;
                 for (int j = 1; j < Math.Min(640, wav_values); j += 1)
                 {
-                    iValue = Read_Sample(j, wav_bitDepth); if (iValue > min) min = iValue; if (iValue < max) max = iValue;
+                    iValue = Read_Sample(j, wav_bitDepth); if (iValue > max) max = iValue; if (iValue < min) min = iValue;
                     if (wav_channels == 2)
                     {
-                        iValue = Read_Sample(j, wav_bitDepth); if (iValue > min) min = iValue; if (iValue < max) max = iValue;
+                        iValue = Read_Sample(j, wav_bitDepth); if (iValue > max) max = iValue; if (iValue < min) min = iValue;
                     }
                 }
                 try
@@ -495,7 +495,7 @@ namespace Stereo_DAC_PORT_DLL
                     iValue = Read_Sample(0, wav_bitDepth);
                 }
                 catch { }
-                if (wav_channels == 2) MessageBox.Show("Max=" + min + " Min=" + max);
+                if (wav_channels == 2) MessageBox.Show("Max=" + max + " Min=" + min);
             }
         }
 
