@@ -490,11 +490,6 @@ namespace Stereo_DAC_PORT_DLL
                         iValue = Read_Sample(j, wav_bitDepth); if (iValue > max) max = iValue; if (iValue < min) min = iValue;
                     }
                 }
-                try
-                {
-                    iValue = Read_Sample(0, wav_bitDepth);
-                }
-                catch { }
                 if (wav_channels == 2) MessageBox.Show("Max=" + max + " Min=" + min);
             }
         }
@@ -521,11 +516,9 @@ namespace Stereo_DAC_PORT_DLL
             else
             { 
                 int[] ai_Value = new int[4096];
-                int[] ai_Value2= new int[4096];
                 int value = 0, valOld = value;
                 // At most 4096 samples are played, the size of ai_Value.
                 int i_maxValues = Math.Min(4096,wav_values);
-                int min = 99999, max = -99999;
 
                 if (wav_channels == 1)
                 {
@@ -535,7 +528,7 @@ namespace Stereo_DAC_PORT_DLL
                     // value 0.
                     for (int j = 1; j < i_maxValues; j += 1)
                     {
-                        value = Read_Sample(j, wav_bitDepth); if (value > max) max = value; if (value < min) min = value;
+                        value = Read_Sample(j, wav_bitDepth);
                         // 16-bit samples -32768..32767 are brought to the 8-bit range 0..255 around
                         // 128, so 1000 becomes 131, and times 4 below that is DAC value 524. 8-bit
                         // samples 0..255 map to 0..1020.
