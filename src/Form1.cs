@@ -317,7 +317,7 @@ namespace Stereo_DAC_PORT_DLL
         {
             int length = as_RBS_ULM[0].Length;
             g.Clear(Color.Black);
-            for (int y = 0; y < 5; y++)
+            for (int y = 0; y < as_RBS_ULM.Length; y++)
             {
                 int yp = 10 + 5 * y;
                 for (int x = 0; x < length; x++)
@@ -328,7 +328,7 @@ namespace Stereo_DAC_PORT_DLL
             Application.DoEvents();
             while (!b_stop)
             {
-                for (int y = 0; y < 5; y++)
+                for (int y = 0; y < as_RBS_ULM.Length; y++)
                 {
                     // Each text row gets its own right-channel level, from 700 down to 300. Each
                     // non-blank character gets one left-channel value, 15*x.
@@ -346,7 +346,7 @@ namespace Stereo_DAC_PORT_DLL
         {
             int length = as_Spatz[0].Length;
             g.Clear(Color.Black);
-            for (int y = 0; y < 21; y++)
+            for (int y = 0; y < as_Spatz.Length; y++)
             {
                 int yp = 10 + 3 * y;
                 for (int x = 0; x < length; x++)
@@ -358,7 +358,7 @@ namespace Stereo_DAC_PORT_DLL
             Application.DoEvents();
             while (!b_stop)
             {
-                for (int y = 0; y < 21; y++)
+                for (int y = 0; y < as_Spatz.Length; y++)
                 {
                     // 21 rows step from 700 down to 300 by 20, with columns at 20*x.
                     spi.set_DA_R(700 - 20 * y);
@@ -518,7 +518,7 @@ namespace Stereo_DAC_PORT_DLL
                 int[] ai_Value = new int[4096];
                 int value = 0, valOld = value;
                 // At most 4096 samples are played, the size of ai_Value.
-                int i_maxValues = Math.Min(4096,wav_values);
+                int i_maxValues = Math.Min(ai_Value.Length,wav_values);
 
                 if (wav_channels == 1)
                 {
